@@ -1,0 +1,16 @@
+using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
+using FenroRo.Revit.FramingExtensions4D.Classes.Utils;
+using FenroRo.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace FenroRo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+	public class LineTopBottomBasedCopyTab : MouseMoveChangeImageTabBase
+	{
+		public LineTopBottomBasedCopyTab(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+			: base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+		{
+			base.TAG = "LineTopBottomBasedCopyTab";
+			base.TabInnerImage = "pack://application:,,,/FenroRo.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\" + LocalizedFileNameProvider.GetLocalizedFileName("LineBasedTopBottomFacesTree_Tab1_2D_X.png");
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
+using FenroRo.Revit.FramingExtensions4D.Classes.Utils;
+using FenroRo.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace FenroRo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+	public class PointBasedTabProvider : MouseMoveChangeImageTabBase
+	{
+		[DllImport("gdi32.dll")]
+		public static extern bool DeleteObject(IntPtr hObject);
+
+		public PointBasedTabProvider(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+			: base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+		{
+			base.TAG = "PointBased";
+			base.TabInnerImage = "pack://application:,,,/FenroRo.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\" + LocalizedFileNameProvider.GetLocalizedFileName("PointTopBottomFacesTree_Tab1_2D_X.png");
+		}
+	}
+}

@@ -1,0 +1,70 @@
+using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
+using FenroRo.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class AddRemoveConfigurationTabBuilder
+    {
+        private string _tabInnerImage = "pack://application:,,,/" + GLOBAL_STATE.AssemblyName +
+                                        ";component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\SidingNailing_Tab_2D.png";
+
+        private string _tagName;
+        private string _displayName;
+        private bool _tabOutterImageVisible;
+        private string _groupBoxDisplayName;
+        private WeakAction<TreeViewTabProviderWithAddRemove> _addTabAction;
+        private WeakAction<TreeViewTabProviderWithAddRemove> _removeTabAction;
+        private object _dataContext;
+
+        public static AddRemoveConfigurationTabBuilder InitNew() => new AddRemoveConfigurationTabBuilder();
+
+        public AddRemoveConfigurationTabBuilder SetTagName(string tagName)
+        {
+            _tagName = tagName;
+            return this;
+        }
+
+        public AddRemoveConfigurationTabBuilder SetDisplayName(string displayName)
+        {
+            _displayName = displayName;
+            return this;
+        }
+
+        public AddRemoveConfigurationTabBuilder SetTabInnerImage(string tabInnerImage)
+        {
+            _tabInnerImage = tabInnerImage;
+            return this;
+        }
+
+        public AddRemoveConfigurationTabBuilder SetAddTabAction(WeakAction<TreeViewTabProviderWithAddRemove> action)
+        {
+            _addTabAction = action;
+            return this;
+        }
+
+        public AddRemoveConfigurationTabBuilder SetRemoveTabAction(WeakAction<TreeViewTabProviderWithAddRemove> action)
+        {
+            _removeTabAction = action;
+            return this;
+        }
+
+        public AddRemoveConfigurationTabBuilder SetDataContext(object dataContext)
+        {
+            _dataContext = dataContext;
+            return this;
+        }
+
+        public TreeViewTabProviderWithAddRemove Build()
+        {
+            return new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
+            {
+                TAG = _tagName,
+                DisplayName = _displayName,
+                TabInnerImage = _tabInnerImage,
+                TabOutterImageVisible = _tabOutterImageVisible,
+                GroupBoxDisplayName = _groupBoxDisplayName,
+                Data = _dataContext,
+            };
+        }
+    }
+}

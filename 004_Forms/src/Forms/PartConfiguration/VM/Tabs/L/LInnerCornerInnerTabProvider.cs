@@ -1,0 +1,28 @@
+using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
+using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Lacing;
+using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.StudConnection;
+using Ac.Mui;
+
+namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    public class LInnerCornerInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public bool IsModification { get; set; }
+        public LInnerCornerInnerTabProvider()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionInnerInnerSheating");
+          
+            {
+                BaseImagePath = "pack://application:,,,/" + GLOBAL_STATE.AssemblyName +
+                                ";component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Inner-Corner-Inner-Sheating\\";
+                BaseImageName = "LConnectionTree_Tab2";
+                SetDefaultImages();
+            }
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

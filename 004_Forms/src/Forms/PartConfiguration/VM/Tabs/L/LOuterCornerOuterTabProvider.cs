@@ -1,0 +1,28 @@
+using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
+using Ac.Mui;
+using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Lacing;
+using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.StudConnection;
+
+namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    public class LOuterCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public bool IsModification { get; set; }
+        public LOuterCornerOuterTabProvider()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionOuterOutterSheating");
+           
+            {
+                BaseImagePath = "pack://application:,,,/" + GLOBAL_STATE.AssemblyName +
+                                ";component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Outer-Corner-Outer-Sheating\\";
+                BaseImageName = "LConnectionTree_Tab3";
+                SetDefaultImages();
+            }
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

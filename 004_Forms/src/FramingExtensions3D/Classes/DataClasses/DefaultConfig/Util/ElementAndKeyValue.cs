@@ -1,0 +1,17 @@
+using Autodesk.Revit.DB;
+using FenroRo.ElementExtentions.StorageClasses;
+
+namespace FenroRo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Util
+{
+    public class ElementAndKeyValue
+    {
+        public Element Element;
+        public KeyValue KeyValue;
+
+        public ElementAndKeyValue(Element element, KeyValue keyValue)
+        {
+            Element = element;
+            KeyValue = keyValue;
+        }
+    }
+}
