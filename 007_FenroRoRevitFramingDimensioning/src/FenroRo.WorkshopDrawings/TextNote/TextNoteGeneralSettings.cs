@@ -1,0 +1,6 @@
+namespace FenroRo.WorkshopDrawings.TextNote
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}

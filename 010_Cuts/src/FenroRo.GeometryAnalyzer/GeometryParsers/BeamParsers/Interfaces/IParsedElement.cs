@@ -1,0 +1,5 @@
+namespace FenroRo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

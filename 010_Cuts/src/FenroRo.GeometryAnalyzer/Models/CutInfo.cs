@@ -1,0 +1,5 @@
+namespace FenroRo.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
