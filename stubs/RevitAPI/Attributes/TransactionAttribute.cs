@@ -1,0 +1,19 @@
+// Stand-in for Autodesk Revit's API (RevitAPI.dll): how Revit runs an external command's transactions.
+using System;
+
+namespace Autodesk.Revit.Attributes
+{
+    public enum TransactionMode
+    {
+        Manual = 1,
+        ReadOnly = 2,
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TransactionAttribute : Attribute
+    {
+        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+
+        public TransactionMode Mode { get; }
+    }
+}
