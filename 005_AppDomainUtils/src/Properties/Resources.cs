@@ -1,0 +1,11 @@
+namespace FenroRo.Utilities.Properties
+{
+	/// <summary>
+	/// The default product and sub-product folder names under the user's application data.
+	/// </summary>
+	internal static class Resources
+	{
+		internal const string ApplicationData_ProductSip45 = "Tools4Revit";
+		internal const string ApplicationData_SubProductSip45 = "Sip45";
+	}
+}
