@@ -5,7 +5,7 @@ namespace FenroRo.Utilities.Properties
 	/// </summary>
 	internal static class Resources
 	{
-		internal const string ApplicationData_ProductSip45 = "Tools4Revit";
+		internal const string ApplicationData_ProductSip45 = "FenroRo";
 		internal const string ApplicationData_SubProductSip45 = "Sip45";
 	}
 }
