@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-using Sp.Agent.Local;
 using System.Security.Policy;
 using System.Windows.Input;
 using System.Windows;
