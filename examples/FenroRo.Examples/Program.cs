@@ -14,6 +14,8 @@ namespace FenroRo.Examples
                     return GeometryRun.CompareLines(args.Skip(1).ToArray());
                 case "settings":
                     return SettingsRun.StoreAndReadBack(args.Skip(1).ToArray());
+                case "licence":
+                    return LicensingRun.LaunchTool(args.ElementAtOrDefault(1));
                 default:
                     Console.WriteLine("usage: FenroRo.Examples.exe RUN ARGS... (the runs are listed in README.md)");
                     return 1;
