@@ -1,7 +1,5 @@
 using FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.GlobalGeometry;
-using FenroRo.Wpf.Extensions.Visibility;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
