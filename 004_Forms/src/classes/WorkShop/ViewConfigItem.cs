@@ -7,7 +7,6 @@ using Autodesk.Revit.DB.Structure;
 using System.Linq;
 using DBView = Autodesk.Revit.DB.View;
 using ML = FenroRo.Revit.FramingExtensions4D.Resources.ML.SmartAssembliesML;
-using FenroRo.CompoundStructureExtensions;
 
 namespace FenroRo.Revit.FramingExtensions4D.Classes.WorkShop
 {

@@ -1,6 +1,5 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
 using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Lacing;
 using Ac.Mui;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

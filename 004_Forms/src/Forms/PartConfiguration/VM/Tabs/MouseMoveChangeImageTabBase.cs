@@ -23,6 +23,10 @@ namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         public void SetDefaultImages()
         {
             SetSecondaryImage("");

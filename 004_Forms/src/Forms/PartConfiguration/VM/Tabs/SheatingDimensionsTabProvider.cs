@@ -1,6 +1,4 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.SheathingDimensions;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Plywood;
 using Ac.Mui;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

@@ -1,5 +1,4 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
-using FenroRo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using FenroRo.Revit.FramingExtensions4D.Classes.Utils;
 using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration;
 using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Cnc;

@@ -1,7 +1,5 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Lacing;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.StudConnection;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
 {

@@ -1,7 +1,5 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
 using FenroRo.Revit.FramingExtensions4D.Classes.Utils;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Plywood;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Plywood;
 using System.Text;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout

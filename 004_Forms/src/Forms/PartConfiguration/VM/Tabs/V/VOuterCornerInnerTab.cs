@@ -1,5 +1,4 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
-using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.StudConnection;
 using Ac.Mui;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V

@@ -1,5 +1,6 @@
 using FenroRo.CommonControls.UI.TreeConfiguration.Classes;
 using FenroRo.Revit.FramingExtensions4D.Classes.Utils;
+using FenroRo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using FenroRo.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace FenroRo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

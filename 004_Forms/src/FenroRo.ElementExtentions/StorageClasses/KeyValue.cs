@@ -1,0 +1,9 @@
+namespace FenroRo.ElementExtentions.StorageClasses
+{
+    /// <summary>
+    /// A key and value stored on an element.
+    /// </summary>
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenroRo.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Warning,
+    }
+}
