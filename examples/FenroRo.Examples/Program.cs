@@ -16,6 +16,8 @@ namespace FenroRo.Examples
                     return SettingsRun.StoreAndReadBack(args.Skip(1).ToArray());
                 case "licence":
                     return LicensingRun.LaunchTool(args.ElementAtOrDefault(1));
+                case "tabs":
+                    return TabsRun.ShowTabImages(args.Skip(1).ToArray());
                 default:
                     Console.WriteLine("usage: FenroRo.Examples.exe RUN ARGS... (the runs are listed in README.md)");
                     return 1;
