@@ -22,5 +22,6 @@ namespace Autodesk.Revit.DB
         OST_Views,
         OST_Dimensions,
         OST_Tags,
+        OST_RvtLinks,
     }
 }

@@ -81,7 +81,7 @@ namespace Autodesk.Revit.DB
         public Dimension(Document document) : base(document, BuiltInCategory.OST_Dimensions) { }
     }
 
-    public class IndependentTag : Element
+    public partial class IndependentTag : Element
     {
         public IndependentTag(Document document) : base(document, BuiltInCategory.OST_Tags) { }
     }

@@ -1,8 +1,6 @@
 using FenroRo.ElementUtils;
 using FenroRo.Revit.Extentions;
 using FenroRo.Revit.FramingDimensioning;
-using FenroRo.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
-using FenroRo.Revit.FramingDimensioning.BusinessLogic.Services.Helpers;
 using FenroRo.Revit.FramingExtensions4D.Classes;
 using FenroRo.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags;
 using FenroRo.Revit.FramingExtensions4D.UI.Tagging;
@@ -16,7 +14,6 @@ using FenroRo.Wpf.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Autodesk.Revit.DB.Structure;
 #if (REVIT2024 || REVIT2025)
 using Document = Autodesk.Revit.DB.Document;
 using View = Autodesk.Revit.DB.View;
