@@ -14,6 +14,7 @@ using FenroRo.Wpf.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.Revit.DB.Structure;
 #if (REVIT2024 || REVIT2025)
 using Document = Autodesk.Revit.DB.Document;
 using View = Autodesk.Revit.DB.View;
