@@ -57,8 +57,6 @@ namespace Autodesk.Revit.DB
     public class ElementType : Element
     {
         public ElementType(Document document, BuiltInCategory category) : base(document, category) { }
-
-        public string FamilyName { get; set; } = string.Empty;
     }
 
     public class FamilySymbol : ElementType
@@ -79,10 +77,5 @@ namespace Autodesk.Revit.DB
     public class Dimension : Element
     {
         public Dimension(Document document) : base(document, BuiltInCategory.OST_Dimensions) { }
-    }
-
-    public partial class IndependentTag : Element
-    {
-        public IndependentTag(Document document) : base(document, BuiltInCategory.OST_Tags) { }
     }
 }

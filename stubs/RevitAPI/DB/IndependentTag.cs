@@ -14,9 +14,11 @@ namespace Autodesk.Revit.DB
         Vertical = 1,
     }
 
-    public partial class IndependentTag
+    public class IndependentTag : Element
     {
         private Reference _taggedReference;
+
+        public IndependentTag(Document document) : base(document, BuiltInCategory.OST_Tags) { }
 
         public static IndependentTag Create(Document document, ElementId ownerDBViewId, Reference referenceToTag, bool addLeader, TagMode tagMode, TagOrientation tagOrientation, XYZ pnt)
         {

@@ -9,37 +9,20 @@ namespace FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
     /// </summary>
     public abstract class ViewModelBaseForDetails
     {
-        private ICommand _okCommand;
-        private ICommand _cancelCommand;
+        protected ViewModelBaseForDetails()
+        {
+            OkCommand = new RelayCommandWithRS(param => CloseView(true));
+            CancelCommand = new RelayCommandWithRS(param => CloseView(false));
+        }
 
         /// <summary>
         /// Raised to close the view, with the dialog result.
         /// </summary>
         public event Action<bool> Close;
 
-        public ICommand OkCommand
-        {
-            get
-            {
-                if (_okCommand == null)
-                {
-                    _okCommand = new RelayCommandWithRS(param => CloseView(true));
-                }
-                return _okCommand;
-            }
-        }
+        public ICommand OkCommand { get; }
 
-        public ICommand CancelCommand
-        {
-            get
-            {
-                if (_cancelCommand == null)
-                {
-                    _cancelCommand = new RelayCommandWithRS(param => CloseView(false));
-                }
-                return _cancelCommand;
-            }
-        }
+        public ICommand CancelCommand { get; }
 
         /// <summary>
         /// Asks the view to close with the passed dialog result.
