@@ -79,5 +79,15 @@ namespace FenroRo.Tests
             Assert.Equal("The view name \"Wall W1\" could not be set: another view has it.", item.Text);
             Assert.Equal("View 1", view.Name);
         }
+
+        [Fact]
+        public void SetViewNameThatFailsReturnsFalseAndLogsAWarning()
+        {
+            var view = new View(new Document("Model"), "View 1");
+
+            Assert.False(new ViewConfigItem().SetViewName(view, null, "Assembly - ", tryToSetOtherNameIfFailedToSetPassedOne: true));
+            Assert.Equal(ReportItemType.Warning, AssemblyErrorReport.AssemblyErrorLoger.Items.Last(i => i.Element == view).Type);
+            Assert.Equal("View 1", view.Name);
+        }
     }
 }

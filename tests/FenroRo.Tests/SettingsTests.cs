@@ -114,6 +114,21 @@ namespace FenroRo.Tests
         }
 
         [Fact]
+        public void RenameFileReplacesTheTargetAndAMissingFileFailsKeepingIt()
+        {
+            File.WriteAllText(ApplicationData.GetFileName("old.xml", false), "old");
+            var target = ApplicationData.GetFileName("new.xml", false);
+            File.WriteAllText(target, "kept");
+
+            ApplicationData.RenameFile("old.xml", "new.xml");
+            Assert.Equal("old", File.ReadAllText(target));
+            Assert.False(File.Exists(ApplicationData.GetFileName("old.xml", false)));
+
+            Assert.Throws<FileNotFoundException>(() => ApplicationData.RenameFile("old.xml", "new.xml"));
+            Assert.Equal("old", File.ReadAllText(target));
+        }
+
+        [Fact]
         public void SerializedSettingsAreReadBack()
         {
             ApplicationData.SerializeXml(new Settings { Name = "Wall", Count = 3 }, "settings.xml");

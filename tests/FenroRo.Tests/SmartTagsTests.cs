@@ -44,11 +44,39 @@ namespace FenroRo.Tests
         public void DeletesTheTagsThatWereThereFirst()
         {
             var wall = Add(_doc, BuiltInCategory.OST_Walls, new LocationCurve(Line.CreateBound(new XYZ(0, 5, 0), new XYZ(10, 5, 0))));
-            var before = IndependentTag.Create(_doc, _view.Id, new Reference(wall), false, TagMode.TM_ADDBY_CATEGORY, TagOrientation.Horizontal, XYZ.Zero);
+            IndependentTag before;
+            using (var transaction = new Transaction(_doc, "Tag"))
+            {
+                transaction.Start();
+                before = IndependentTag.Create(_doc, _view.Id, new Reference(wall), false, TagMode.TM_ADDBY_CATEGORY, TagOrientation.Horizontal, XYZ.Zero);
+                transaction.Commit();
+            }
 
             Run();
 
             Assert.False(before.IsValidObject);
+            Assert.Single(Tags());
+        }
+
+        [Fact]
+        public void ALinkedTagSitsWhereTheLinkPlacesItsElement()
+        {
+            var linked = new Document("Linked structure");
+            Add(linked, BuiltInCategory.OST_Walls, new LocationPoint(new XYZ(1, 2, 0)));
+            new RevitLinkInstance(_doc, linked, Transform.CreateTranslation(new XYZ(100, 0, 0)));
+
+            Run();
+
+            Assert.True(Tags().Single().TagHeadPosition.IsAlmostEqualTo(new XYZ(101, 2, 0)));
+        }
+
+        [Fact]
+        public void AnUnloadedLinkLeavesTheOtherElementsTagged()
+        {
+            Add(_doc, BuiltInCategory.OST_Walls, new LocationPoint(new XYZ(1, 2, 0)));
+            new RevitLinkInstance(_doc, null);
+
+            Assert.Equal("", Run());
             Assert.Single(Tags());
         }
 

@@ -13,12 +13,13 @@ namespace FenroRo.ElementUtils
             return new FilteredElementCollector(view.Document, view.Id).OfCategory(category).WhereElementIsNotElementType().ToElements();
         }
 
-        /// <summary>The elements of the category in the models linked into the view.</summary>
+        /// <summary>The elements of the category in the models linked into the view (the loaded ones).</summary>
         public static IEnumerable<LinkedElement> GetLinkedElems(this View view, BuiltInCategory category)
         {
             foreach (var link in new FilteredElementCollector(view.Document, view.Id).OfClass(typeof(RevitLinkInstance)).Cast<RevitLinkInstance>())
             {
                 var linkDocument = link.GetLinkDocument();
+                if (linkDocument == null) continue; // an unloaded link shows nothing
                 foreach (var element in new FilteredElementCollector(linkDocument).OfCategory(category).WhereElementIsNotElementType())
                 {
                     yield return new LinkedElement(new KeyValuePair<ElementId, Document>(link.Id, linkDocument), element.Id);

@@ -610,13 +610,14 @@ namespace FenroRo.Utilities.AppDomainUtils
 			try
 			{
 				string fullOldFileName = GetFileName(pathOld, false);
-				string fullNewFileName = GetFileName(pathNew, true);
+				string fullNewFileName = GetFileName(pathNew, false);
 
-				File.Copy(fullOldFileName, fullNewFileName);
+				File.Copy(fullOldFileName, fullNewFileName, true);
 				File.Delete(fullOldFileName);
 			}
 			catch (Exception)
 			{
+				throw;
 
 			}
 

@@ -35,6 +35,7 @@ namespace FenroRo.Revit.SmartTags
                 foreach (var element in toTag.ElementsComb.Where(e => e.Link == null || config.TagLinkedElements))
                 {
                     var head = GetLocation(element.Element);
+                    if (element.Link != null) head = element.Link.GetTotalTransform().OfPoint(head);
                     if (config.UseMagic)
                     {
                         while (magicHeads.Any(h => h.IsAlmostEqualTo(head))) head += MagicStep;

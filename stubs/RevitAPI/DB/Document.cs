@@ -1,4 +1,5 @@
 // Stand-in for Autodesk Revit's API (RevitAPI.dll): one document whose elements are kept in memory.
+using System;
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -6,6 +7,7 @@ namespace Autodesk.Revit.DB
     public class Document
     {
         private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
+        private Dictionary<ElementId, Element> _startedWith;
         private long _nextId = 1;
 
         public Document(string title, string pathName = "")
@@ -32,8 +34,35 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
 
+        /// <summary>True while a transaction is open.</summary>
+        public bool IsModifiable => _startedWith != null;
+
+        internal void BeginChanges()
+        {
+            if (IsModifiable) throw new InvalidOperationException("A transaction is already open.");
+            _startedWith = new Dictionary<ElementId, Element>(_elements);
+        }
+
+        internal void EndChanges(bool rollBack)
+        {
+            if (!IsModifiable) throw new InvalidOperationException("No transaction is open.");
+            if (rollBack)
+            {
+                _elements.Clear();
+                foreach (var pair in _startedWith) _elements.Add(pair.Key, pair.Value);
+            }
+            _startedWith = null;
+        }
+
+        /// <summary>As in Revit, the project's changes to the model need an open transaction (the stand-in's constructors, which build the model, don't).</summary>
+        internal void CheckModifiable()
+        {
+            if (!IsModifiable) throw new InvalidOperationException("Attempt to modify the model outside of transaction.");
+        }
+
         public ICollection<ElementId> Delete(ElementId elementId)
         {
+            CheckModifiable();
             return _elements.Remove(elementId) ? new List<ElementId> { elementId } : new List<ElementId>();
         }
     }

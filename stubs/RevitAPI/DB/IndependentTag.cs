@@ -22,6 +22,7 @@ namespace Autodesk.Revit.DB
 
         public static IndependentTag Create(Document document, ElementId ownerDBViewId, Reference referenceToTag, bool addLeader, TagMode tagMode, TagOrientation tagOrientation, XYZ pnt)
         {
+            document.CheckModifiable();
             return new IndependentTag(document)
             {
                 OwnerViewId = ownerDBViewId,

@@ -60,6 +60,8 @@ namespace FenroRo.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                if (addErrorsToLog) AssemblyErrorReport.AssemblyErrorLoger.Log(ReportItemType.Warning, view, string.Format(ML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                return false;
             }
             return true;
         }

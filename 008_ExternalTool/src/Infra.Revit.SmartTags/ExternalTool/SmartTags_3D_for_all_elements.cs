@@ -60,6 +60,8 @@ namespace FenroRo.Revit.FramingExtensions4D.ExternalTool.SmartTags3D
             };
             try
             {
+                using var transaction = new Transaction(doc, "SmartTags 3D");
+                transaction.Start();
                 var taggedElems = view.GetTaggedIds<IndependentTag>();
                 foreach (var taggedElem in taggedElems)
                 {
@@ -94,6 +96,7 @@ namespace FenroRo.Revit.FramingExtensions4D.ExternalTool.SmartTags3D
                 }
                 var tm = new TagManager(doc, view);
                 var idsTag = tm.TaggingAsync(categoryElementsCombDictionary).GetAwaiter().GetResult();
+                transaction.Commit();
                 if (idsTag.Count == 0) TaskDialog.Show("SmartTags", "close and reopen the view");
             }
             catch (Exception e)
