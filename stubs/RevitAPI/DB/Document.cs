@@ -35,17 +35,15 @@ namespace Autodesk.Revit.DB
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
 
         /// <summary>True while a transaction is open.</summary>
-        public bool IsModifiable => _startedWith != null;
+        private bool IsModifiable => _startedWith != null;
 
         internal void BeginChanges()
         {
-            if (IsModifiable) throw new InvalidOperationException("A transaction is already open.");
             _startedWith = new Dictionary<ElementId, Element>(_elements);
         }
 
         internal void EndChanges(bool rollBack)
         {
-            if (!IsModifiable) throw new InvalidOperationException("No transaction is open.");
             if (rollBack)
             {
                 _elements.Clear();
