@@ -38,8 +38,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 			subProductValue = ConfigAppDomain.GetValue("ApplicationData_SubProductSip45_HACK", subProductValue);
 			string toolFullPath = System.IO.Path.Combine(productValue, subProductValue);
 
-			string applicationDataAndToolFolder = System.IO.Path.Combine(specialFolder, toolFullPath);
-			return applicationDataAndToolFolder;
+			return System.IO.Path.Combine(specialFolder, toolFullPath);
 		}
 
 		public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -79,8 +78,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
 		{
 			string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string applicationDataAndToolFolder = System.IO.Path.Combine(specialFolder, t4rName, toolWithVersionName);
-			return applicationDataAndToolFolder;
+			return System.IO.Path.Combine(specialFolder, t4rName, toolWithVersionName);
 
 
 
@@ -93,8 +91,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 			string product = Resources.ApplicationData_ProductSip45;
 			string productValue = ConfigAppDomain.GetValue("ApplicationData_ProductSip45", product);
 
-			string applicationData = System.IO.Path.Combine(specialFolder, productValue);
-			return applicationData;
+			return System.IO.Path.Combine(specialFolder, productValue);
 		}
 
 
@@ -130,9 +127,9 @@ namespace FenroRo.Utilities.AppDomainUtils
 
 			if (!Directory.Exists(toolPath))
 			{
-				string[] separator = toolFullPath.Split('\\');
+				string[] folders = toolFullPath.Split('\\');
 				var finalToolPath = specialFolder;
-				foreach (var folder in separator)
+				foreach (var folder in folders)
 				{
 					finalToolPath = Path.Combine(finalToolPath, folder);
 					if (!Directory.Exists(finalToolPath))
@@ -189,11 +186,11 @@ namespace FenroRo.Utilities.AppDomainUtils
 			string fullFolderPath = Path.Combine(localAppDataFolder, Folder);
 			if (!Directory.Exists(fullFolderPath))
 			{
-				string[] separator = Folder.Split('\\');
+				string[] folders = Folder.Split('\\');
 				var tempFinalToolPath = localAppDataFolder;
-				for (int i = 0; i < separator.Length; i++)
+				for (int i = 0; i < folders.Length; i++)
 				{
-					tempFinalToolPath = tempFinalToolPath + @"\" + separator[i];
+					tempFinalToolPath = tempFinalToolPath + @"\" + folders[i];
 					if (!Directory.Exists(tempFinalToolPath))
 					{
 						Directory.CreateDirectory(tempFinalToolPath);
@@ -275,11 +272,11 @@ namespace FenroRo.Utilities.AppDomainUtils
 
 			if (!Directory.Exists(toolFullPath))
 			{
-				string[] separator = FolderName.Split('\\');
+				string[] folders = FolderName.Split('\\');
 				var finalToolPath = Folder;
-				for (int i = 0; i < separator.Length; i++)
+				for (int i = 0; i < folders.Length; i++)
 				{
-					finalToolPath = finalToolPath + @"\" + separator[i];
+					finalToolPath = finalToolPath + @"\" + folders[i];
 					if (!Directory.Exists(finalToolPath))
 					{
 						Directory.CreateDirectory(finalToolPath);
@@ -302,11 +299,11 @@ namespace FenroRo.Utilities.AppDomainUtils
 			if (!Directory.Exists(toolFullPath))
 			{
 
-				string[] separator = productValue.Split('\\');
+				string[] folders = productValue.Split('\\');
 				var finalToolPath = specialFolder;
-				for (int i = 0; i < separator.Length; i++)
+				for (int i = 0; i < folders.Length; i++)
 				{
-					finalToolPath = finalToolPath + @"\" + separator[i];
+					finalToolPath = finalToolPath + @"\" + folders[i];
 					if (!Directory.Exists(finalToolPath))
 					{
 						Directory.CreateDirectory(finalToolPath);
@@ -375,11 +372,11 @@ namespace FenroRo.Utilities.AppDomainUtils
 
 			if (!Directory.Exists(toolPath))
 			{
-				string[] separator = dirPath.Split('\\');
+				string[] folders = dirPath.Split('\\');
 				var finalToolPath = specialFolder;
-				for (int i = 0; i < separator.Length; i++)
+				for (int i = 0; i < folders.Length; i++)
 				{
-					finalToolPath = finalToolPath + @"\" + separator[i];
+					finalToolPath = finalToolPath + @"\" + folders[i];
 					if (!Directory.Exists(finalToolPath))
 					{
 						Directory.CreateDirectory(finalToolPath);

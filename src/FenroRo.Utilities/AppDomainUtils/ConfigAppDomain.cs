@@ -7,9 +7,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 	{
 		public static string GetComponentLibaryPathToMetricOrImperial()
 		{
-			var value = GetValue("PelreLiaRevitBidExtentionsSip45.LibraryPathFull", "");
-
-			return (value.ToString());
+			return GetValue("PelreLiaRevitBidExtentionsSip45.LibraryPathFull", "");
 		}
 		public static void SetComponentLibaryPath(string path)
 		{
@@ -23,9 +21,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		}
 		public static string GetComponentLibaryPath()
 		{
-			var value = GetValue("PelreLiaRevitBidExtentionsSip45.LibraryPath", "");
-
-			return (value.ToString());
+			return GetValue("PelreLiaRevitBidExtentionsSip45.LibraryPath", "");
 		}
 		public static void SetComponentLibaryPathDomain(string path)
 		{
@@ -41,9 +37,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		{
 			try
 			{
-				var value = GetValue("FenroRo.Domain.LibraryPath", "");
-
-				return (value.ToString());
+				return GetValue("FenroRo.Domain.LibraryPath", "");
 			}
 			catch
 			{
@@ -55,9 +49,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		{
 			try
 			{
-				var value = GetValue("Ac.Domain.DataFolderPath", "");
-
-				return (value.ToString());
+				return GetValue("Ac.Domain.DataFolderPath", "");
 			}
 			catch
 			{
@@ -192,9 +184,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static string GetComponentDisplayName()
 		{
-			var value = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ComponentDisplayName", "");
-
-			return (value.ToString());
+			return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ComponentDisplayName", "");
 		}
 
 
@@ -212,9 +202,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static string GetActiveFunction()
 		{
-			var value = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ActiveFunction", "");
-
-			return (value.ToString());
+			return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ActiveFunction", "");
 		}
 
 		/// <summary>
@@ -225,8 +213,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		/// </value>
 		public static string GetComponentName()
 		{
-			var value = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ComponentName", "tools4revit");
-			return (value.ToString());
+			return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ComponentName", "tools4revit");
 		}
 
 		/// <summary>
@@ -244,9 +231,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static string GetDisplayVersion()
 		{
-			var value = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.DisplayVersion", "");
-
-			return (value.ToString());
+			return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.DisplayVersion", "");
 		}
 
 		/// <summary>
@@ -264,8 +249,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static string GetComponentProgramDataForlder()
 		{
-			var value = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ProgramDataForlder", "");
-			return (value.ToString());
+			return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsSip45.ProgramDataForlder", "");
 		}
 
 		/// <summary>

@@ -65,7 +65,7 @@ namespace FenroRo.Utilities.ColorUtilities
 
             if (v > 0)
             {
-                m = L + L - v; ;
+                m = L + L - v;
                 sv = (v - m) / v;
                 H *= 6.0;
                 sextant = (int)H;
