@@ -912,8 +912,7 @@ namespace FenroRo.Licensing
                 if (startMethod == null)
                     return false;
                 VerifyStores();
-                startMethod.Invoke();
-                return true;
+                return startMethod.Invoke();
             }
             catch (LicenseProxyException)
             {

@@ -137,6 +137,10 @@ namespace FenroRo.Tests
 
             Assert.Equal("Wall", settings.Name);
             Assert.Equal(3, settings.Count);
+
+            File.WriteAllText(ApplicationData.GetFileName("broken.xml", false), "not xml");
+            Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "broken.xml", true));
+            Assert.Throws<InvalidOperationException>(() => ApplicationData.DeserializeXml(typeof(Settings), "broken.xml", false));
         }
 
         [Fact]
@@ -157,6 +161,7 @@ namespace FenroRo.Tests
         public void WritePermissionsAreFoundInAWritableFolder()
         {
             Assert.True(ApplicationData.CheckWritePermissionsInApplicationDataFolder(ApplicationData.GetFolderInApplicationDataAndToolFolder("Permissions")));
+            Assert.False(ApplicationData.CheckWritePermissionsInApplicationDataFolder(Path.Combine(_subProductFolder, "Missing")));
         }
 
         [Fact]
@@ -181,6 +186,7 @@ namespace FenroRo.Tests
             Assert.Equal(0.5, colour.H, 2);
             Assert.Equal(0.5, colour.S, 2);
             Assert.Equal(0.25, colour.L, 2);
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0), (Color)ColorRGB.FromHSL(1.0, 1.0, 0.5));
         }
     }
 }

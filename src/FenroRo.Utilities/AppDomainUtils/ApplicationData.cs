@@ -477,10 +477,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 		public static bool CheckWritePermissionsInApplicationDataFolder()
 		{
 			var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			var product = Resources.ApplicationData_ProductSip45;
-			var subProduct = Resources.ApplicationData_SubProductSip45;
-			var dirPath = System.IO.Path.Combine(product, subProduct);
-			var toolPath = System.IO.Path.Combine(specialFolder, dirPath);
+			var toolPath = GetApplicationDataAndToolFolder();
 			string finalFileName = toolPath + @"\" + "test_Permissions.txt";
 			if (Directory.Exists(toolPath))
 			{
@@ -559,6 +556,10 @@ namespace FenroRo.Utilities.AppDomainUtils
 					return false;
 				}
 			}
+			else
+			{
+				return false;
+			}
 			return true;
 		}
 
@@ -582,7 +583,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 				}
 				return null;
 			}
-			catch (Exception)
+			catch (Exception) when (catchExceptions)
 			{
 				return null;
 			}

@@ -260,7 +260,7 @@ namespace FenroRo.Utilities.AppDomainUtils
 			try
 			{
 				var helpURL = GetHelpUrl("");
-				if (helpURL != null)
+				if (!string.IsNullOrEmpty(helpURL))
 				{
 					HttpLinkLauncher.OpenLink(helpURL);
 				}

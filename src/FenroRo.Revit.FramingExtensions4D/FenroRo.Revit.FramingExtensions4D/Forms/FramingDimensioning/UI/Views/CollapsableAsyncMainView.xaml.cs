@@ -141,6 +141,7 @@ namespace FenroRo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             {
                 Width = _widthCollapsed;
                 (((Button)sender).Content as XamlImage).SetResourceReference(XamlImage.TemplateProperty, "Icon_ArrowsRight");
+                _title ??= Title;
                 Title = "";
             }
         }
